@@ -28,7 +28,7 @@ namespace dailyreadings
 
         public string getDailyReadings()   // typical format for date: Tue, 08 Sep 2015 02:29:01 PT
         {
-            var xml = @"https://www.usccb.org/bible/readings/rss/";
+            var xml = System.Environment.GetEnvironmentVariable("DAILYREADINGS_FEED_URL") ?? @"https://www.usccb.org/bible/readings/rss/";
 
             string result = "";
             string stringResult = "";
