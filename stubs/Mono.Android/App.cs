@@ -49,6 +49,7 @@ namespace Android.App
         {
             var resource = GetType().Namespace + ".Resource+";
             var app = GetType().Assembly;
+            var ids = app.GetType(resource + "Id");
             var name = app.GetType(resource + "Layout").GetFields().First(f => (int)f.GetValue(null) == layoutResID).Name;
             XNamespace android = "http://schemas.android.com/apk/res/android";
             var layout = XDocument.Load(Path.Combine(Path.GetDirectoryName(app.Location), "Resources", "layout", name + ".axml"));
@@ -57,7 +58,7 @@ namespace Android.App
                 var viewType = typeof(View).Assembly.GetTypes().FirstOrDefault(t => t.Name == element.Name.LocalName && typeof(View).IsAssignableFrom(t))
                                ?? throw new InvalidOperationException("No view class " + element.Name.LocalName);
                 var view = (View)Activator.CreateInstance(viewType);
-                view.Id = (int)app.GetType(resource + "Id").GetField(element.Attribute(android + "id").Value.Split('/')[1]).GetValue(null);
+                view.Id = (int)ids.GetField(element.Attribute(android + "id").Value.Split('/')[1]).GetValue(null);
                 views.Add(view);
             }
         }

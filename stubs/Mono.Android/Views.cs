@@ -77,8 +77,7 @@ namespace Android.Webkit
 
         public void LoadData(string data, string mimeType, string encoding)
         {
-            CheckThread();
-            Page = data;
+            LoadDataWithBaseURL(null, data, mimeType, encoding, null);
         }
     }
 }
