@@ -35,7 +35,7 @@ namespace dailyreadings
 
             try
             {
-                XmlTextReader reader = new XmlTextReader(xml);
+                using XmlTextReader reader = new XmlTextReader(xml);
                 // With a null resolver, DTDs and external entities named in the feed are not
                 // fetched.
                 reader.XmlResolver = null;
