@@ -63,7 +63,7 @@ namespace dailyreadings
                     reader.Read();
                 // The description text is appended without htmlEncode, so any markup it holds is
                 // rendered by the WebView, while title and pubDate are escaped.
-                result += reader.ReadString().ToString();
+                result += reader.ReadString();
 
                 while (!(reader.EOF) && reader.Name != "pubDate")  // keep looping while reader is not at 'pubDate'
                     reader.Read();
