@@ -31,7 +31,6 @@ namespace dailyreadings
             var xml = System.Environment.GetEnvironmentVariable("DAILYREADINGS_FEED_URL") ?? @"https://www.usccb.org/bible/readings/rss/";
 
             string result = "";
-            string stringResult = "";
 
             try
             {
@@ -74,15 +73,13 @@ namespace dailyreadings
 
                 result += "Author: " + "<b>" + "USCCB" + "</b><br><br>";
                 result += "Developed by: " + "<a href='http://www.appmaker.example'>" + "<b>" + "appmaker.example" + "</b>" + "</a></span>";
-
-                stringResult = result;
             }
             catch (System.Exception)
             {
                 exMessage += "- Cannot access your Daily Readings data. <b>Do you have a Network connection?</b>.<br>";
-                stringResult = "";
+                result = "";
             }
-            return stringResult;
+            return result;
         }
 
         private static string htmlEncode(string text)
