@@ -28,13 +28,13 @@ namespace dailyreadings
 
         public string getDailyReadings()   // typical format for date: Tue, 08 Sep 2015 02:29:01 PT
         {
-            var xml = System.Environment.GetEnvironmentVariable("DAILYREADINGS_FEED_URL") ?? @"https://www.usccb.org/bible/readings/rss/";
+            var feedUrl = System.Environment.GetEnvironmentVariable("DAILYREADINGS_FEED_URL") ?? @"https://www.usccb.org/bible/readings/rss/";
 
             string result = "";
 
             try
             {
-                using XmlTextReader reader = new XmlTextReader(xml);
+                using XmlTextReader reader = new XmlTextReader(feedUrl);
                 // With a null resolver, DTDs and external entities named in the feed are not
                 // fetched.
                 reader.XmlResolver = null;
